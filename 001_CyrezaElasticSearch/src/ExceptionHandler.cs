@@ -47,7 +47,7 @@ namespace Cyreza.ElasticSearch
             if (System.Windows.Forms.MessageBox.Show("An error occured, and the application will close.  Would you like to send an anonymous diagnostic report?", "Send Diagnostic Report", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
             {
                 // The result is not checked, so a failed send still ends in Exit.
-                client.Index<string>("exceptions", "crash", JsonConvert.SerializeObject(evt));
+                client.IndexUsingType<StringResponse>("exceptions", "crash", PostData.String(JsonConvert.SerializeObject(evt)));
             }
 
             // Runs on either answer; the prompt's text tells the user the application will close.

@@ -43,5 +43,15 @@ namespace Cyreza.EditTools
             return control.Focused;
         }
 
+        public void undo()
+        {
+            control.Undo();
+        }
+
+        public void redo()
+        {
+            control.Redo();
+        }
+
     }
 }

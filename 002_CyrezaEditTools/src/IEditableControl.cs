@@ -10,5 +10,7 @@ namespace Cyreza.EditTools
         void paste();
         void selectAll();
         bool hasFocus();
+        void undo();
+        void redo();
     }
 }

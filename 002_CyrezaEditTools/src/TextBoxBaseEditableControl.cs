@@ -9,6 +9,7 @@ namespace Cyreza.EditTools
     public class TextBoxBaseEditableControl : IEditableControl
     {
         TextBoxBase control;
+        string textBeforeUndo;
 
         public TextBoxBaseEditableControl(TextBoxBase textBoxConsoleInput)
         {
@@ -40,6 +41,26 @@ namespace Cyreza.EditTools
             // Reports direct focus only; callers poll this to find which wrapped field gets the
             // command.
             return control.Focused;
+        }
+
+        public void undo()
+        {
+            textBeforeUndo = control.Text;
+            control.Undo();
+        }
+
+        public void redo()
+        {
+            if (control is RichTextBox)
+            {
+                ((RichTextBox)control).Redo();
+            }
+            else if (textBeforeUndo != null)
+            {
+                // A plain TextBox has no Redo: the text from before the last undo is put back.
+                control.SelectAll();
+                control.SelectedText = textBeforeUndo;
+            }
         }
     }
 }

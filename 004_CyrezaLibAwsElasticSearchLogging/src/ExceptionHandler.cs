@@ -157,7 +157,7 @@ namespace Cyreza.Lib.Aws.ElasticSearch.Logging
                     e.LoadExtraInformation();
 
                     // send the serialized exception to elasticsearch
-                    ESClient.Index<string>("exceptions", "crash", JsonConvert.SerializeObject(e));
+                    ESClient.IndexUsingType<StringResponse>("exceptions", "crash", PostData.String(JsonConvert.SerializeObject(e)));
 
                     // if there is an innerException, process it also
                     current = current.InnerException;
