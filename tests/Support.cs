@@ -122,9 +122,7 @@ namespace Tests
 
         public static Process Start(string file, string args)
         {
-            Process process = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true });
-            AppDomain.CurrentDomain.ProcessExit += (sender, e) => { try { process.Kill(); } catch (Exception) { } };
-            return process;
+            return Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true });
         }
     }
 
@@ -134,10 +132,13 @@ namespace Tests
     public static class Device
     {
         public static readonly string Link = StartDevice();
+        public static readonly string Port = Repo.Start("readlink", Link).StandardOutput.ReadLine();
 
         private static string StartDevice()
         {
             Process device = Repo.Start(Path.Combine(Repo.Root, "stubs/ecusim-device/start.sh"), "TEST0001");
+            // Killed gently, so that it removes its link.
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) => Process.Start("kill", device.Id.ToString()).WaitForExit();
             return device.StandardOutput.ReadLine();
         }
     }
