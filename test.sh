@@ -1,16 +1,9 @@
 #!/usr/bin/env bash
-# Installs what a fresh machine lacks (Mono, Xvfb, xdotool, xdg-utils, gcc and make from Debian),
-# builds everything and runs all the tests, on an Xvfb display and with the device stand-in's shim.
+# Installs what a fresh machine lacks (setup.sh), builds everything and runs all the tests, on an
+# Xvfb display and with the device stand-in's shim.
 set -e
 cd "$(dirname "$0")"
-missing=""
-for need in mono:mono-complete Xvfb:xvfb xdotool:xdotool xdg-open:xdg-utils gcc:gcc make:make; do
-    command -v "${need%%:*}" >/dev/null || missing="$missing ${need#*:}"
-done
-if [ -n "$missing" ]; then
-    apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $missing >/dev/null
-fi
-make -s -C stubs/ecusim-device
+./setup.sh
 if [ -z "$DISPLAY" ]; then
     Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 &
     trap "kill $!" EXIT

@@ -31,7 +31,8 @@ namespace Tests
                 control.CreateControl();
                 IntPtr handle = control.Handle;
                 ready.Set();
-                Application.Run();
+                // Application.Exit, as the crash reporter calls it, ends a loop: start another.
+                while (true) Application.Run();
             }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
@@ -81,6 +82,30 @@ namespace Tests
                 box.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
                 return message;
             });
+        }
+
+        /// <summary>
+        /// Waits for a file dialog, types the path as the file name and presses its button.
+        /// </summary>
+        public static void ChooseFile(string path, string button)
+        {
+            Form dialog = null;
+            WaitUntil(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm")) != null);
+            Run(() =>
+            {
+                dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                dialog.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
+            });
+        }
+
+        /// <summary>
+        /// Clicks a menu item with the mouse on the X display while Ctrl and Shift are held down.
+        /// </summary>
+        public static void ClickWithCtrlShift(ToolStripMenuItem item)
+        {
+            Run(() => ((ToolStripMenuItem)item.OwnerItem).ShowDropDown());
+            System.Drawing.Point point = Run(() => item.Owner.PointToScreen(new System.Drawing.Point(item.Bounds.X + 10, item.Bounds.Y + item.Bounds.Height / 2)));
+            Process.Start("xdotool", "keydown ctrl shift mousemove " + point.X + " " + point.Y + " click 1 keyup ctrl shift").WaitForExit();
         }
 
         public static bool MessageBoxOpen()
@@ -133,6 +158,15 @@ namespace Tests
     {
         public static readonly string Link = StartDevice();
         public static readonly string Port = Repo.Start("readlink", Link).StandardOutput.ReadLine();
+
+        /// <summary>
+        /// The device as FTDITools finds it.
+        /// </summary>
+        public static ValvaTra.ValvaTraPort Find()
+        {
+            string port = Port;
+            return new ValvaTra.FTDITools().getSerialPorts().Single(p => p.PortName == port);
+        }
 
         private static string StartDevice()
         {

@@ -19,8 +19,7 @@ namespace Tests
         [Fact]
         public void DeviceIsFoundOpenedAnsweredAndClosed()
         {
-            string device = Device.Port;
-            ValvaTraPort port = new FTDITools().getSerialPorts().Single(p => p.PortName == device);
+            ValvaTraPort port = Device.Find();
             Assert.Contains("ECUSim", port.ToString());
             port.registerListener(this);
 

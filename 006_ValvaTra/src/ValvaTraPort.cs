@@ -14,6 +14,7 @@ namespace ValvaTra
     {
         private readonly List<SerialPortListener> listeners = new List<SerialPortListener>();
         private SerialPort serialPort;
+        private Thread reader;
 
         public ValvaTraPort(string portName, string description = null)
         {
@@ -40,7 +41,8 @@ namespace ValvaTra
                 port.ReadTimeout = 100;
                 port.Open();
                 serialPort = port;
-                new Thread(() => Read(port)) { IsBackground = true, Name = "ValvaTraPort " + PortName }.Start();
+                reader = new Thread(() => Read(port)) { IsBackground = true, Name = "ValvaTraPort " + PortName };
+                reader.Start();
                 return true;
             }
             catch (Exception)
@@ -53,7 +55,11 @@ namespace ValvaTra
         {
             SerialPort port = serialPort;
             serialPort = null;
-            if (port != null) port.Close();
+            if (port == null) return;
+            // The reading thread stops first, so that it never reads from a file descriptor that
+            // a port opened next has been given.
+            if (reader != Thread.CurrentThread) reader.Join(500);
+            port.Close();
         }
 
         public bool IsOpen()
@@ -92,6 +98,7 @@ namespace ValvaTra
                     if (serialPort == port) Close();
                     return;
                 }
+                if (serialPort != port) return;
                 string data = port.Encoding.GetString(buffer, 0, count);
                 SerialPortListener[] receivers;
                 lock (listeners) receivers = listeners.ToArray();

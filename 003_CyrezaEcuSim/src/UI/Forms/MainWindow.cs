@@ -681,6 +681,7 @@ namespace Cyreza.EcuSim.UI.Forms
         
         private void fastColoredTextBox1_TextChanged(object sender, TextChangedEventArgs e)
         {
+            updateWindowTitle();
             // just check for null cus sometimes the first run at the init it's null value.
             if (keywords != null)
             {
@@ -853,6 +854,7 @@ namespace Cyreza.EcuSim.UI.Forms
         private void updateMD5()
         {
             lastFileMD5 = generateMD5(scriptFastColoredTextBox.Text);
+            updateWindowTitle();
         }
 
         /// <summary>
@@ -1046,7 +1048,10 @@ namespace Cyreza.EcuSim.UI.Forms
 
         private void helpToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("https://forum.example/index.php?board=58.0");
+            string forum = "https://forum.example/index.php?board=58.0";
+            // Mono on Linux can't shell-execute an address; xdg-open opens it there.
+            if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", forum);
+            else System.Diagnostics.Process.Start(forum);
         }
 
         /// <summary>
