@@ -324,14 +324,18 @@ namespace Tests
         [Fact]
         public void CtrlShiftOnExitTurnsOnBetaFeatures()
         {
+            string otherDevice = "/dev/serial/by-id/usb-FTDI_FT232R_USB_UART_TEST-if00-port0";
+            Process.Start("ln", "-sf /dev/null " + otherDevice).WaitForExit();
             OpenWindow();
             ToolStripComboBox ports = F<ToolStripComboBox>("toolStripComboBoxSerialPorts");
+            Assert.Equal(1, Gui.Run(() => ports.Items.Count));
 
             Gui.ClickWithCtrlShift(F<ToolStripMenuItem>("exitToolStripMenuItem"));
             Gui.WaitUntil(() => F<ToolStripItem>("superSecretMenuToolStripMenuItem").Visible);
 
             Assert.False(window.IsDisposed);
-            Assert.Equal(SerialPort.GetPortNames().Length + 1, Gui.Run(() => ports.Items.Count));
+            File.Delete(otherDevice);
+            Assert.Equal(SerialPort.GetPortNames().Length + 2, Gui.Run(() => ports.Items.Count));
             Assert.Equal("ECUSim 2000 (" + Device.Port + ")", Gui.Run(() => ports.SelectedItem.ToString()));
             Gui.Run(() => F<ToolStripMenuItem>("secretExamplesToolStripMenuItem").DropDownItems[0].PerformClick());
             Assert.StartsWith("// Send one message", Text("scriptFastColoredTextBox"));
