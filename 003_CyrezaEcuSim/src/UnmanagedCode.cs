@@ -23,7 +23,7 @@ namespace Cyreza.EcuSim
     /// </summary>
     public static class UnmanagedCode
     {
-        private static readonly bool hasUser32 = Environment.OSVersion.Platform == PlatformID.Win32NT;
+        internal static readonly bool hasUser32 = Environment.OSVersion.Platform == PlatformID.Win32NT;
         private const int SIF_ALL = 0x17;
         private const int WM_VSCROLL = 0x115;
         private const int SB_BOTTOM = 7;

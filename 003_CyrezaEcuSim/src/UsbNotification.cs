@@ -27,6 +27,7 @@ namespace Cyreza.EcuSim
 
         public static void RegisterUsbDeviceNotification(IntPtr windowHandle)
         {
+            if (!UnmanagedCode.hasUser32) return;
             DEV_BROADCAST_DEVICEINTERFACE filter = new DEV_BROADCAST_DEVICEINTERFACE();
             filter.dbcc_size = Marshal.SizeOf(filter);
             filter.dbcc_devicetype = DBT_DEVTYP_DEVICEINTERFACE;
@@ -36,9 +37,6 @@ namespace Cyreza.EcuSim
             {
                 Marshal.StructureToPtr(filter, buffer, false);
                 RegisterDeviceNotification(windowHandle, buffer, 0);
-            }
-            catch (TypeLoadException)
-            {
             }
             finally
             {

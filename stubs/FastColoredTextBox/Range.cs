@@ -65,25 +65,29 @@ namespace FastColoredTextBoxNS
         {
             int mask = styles.Length == 0 ? ~0 : 0;
             foreach (Style style in styles) mask |= tb.StyleBit(style);
-            Change(tb.IndexOf(Start), tb.IndexOf(End), mask, 0);
+            int start = tb.IndexOf(Start), end = tb.IndexOf(End);
+            Change(start, end, mask, 0);
+            tb.Render(start, end);
         }
 
         public void SetStyle(Style style)
         {
-            Change(tb.IndexOf(Start), tb.IndexOf(End), 0, tb.StyleBit(style));
+            int start = tb.IndexOf(Start), end = tb.IndexOf(End);
+            Change(start, end, 0, tb.StyleBit(style));
+            tb.Render(start, end);
         }
 
         public void SetStyle(Style style, string regexPattern, RegexOptions options)
         {
-            int bit = tb.StyleBit(style), start = tb.IndexOf(Start);
-            foreach (Match match in Regex.Matches(tb.Text.Substring(start, tb.IndexOf(End) - start), regexPattern, options))
+            int bit = tb.StyleBit(style), start = tb.IndexOf(Start), end = tb.IndexOf(End);
+            foreach (Match match in Regex.Matches(tb.Text.Substring(start, end - start), regexPattern, options))
                 Change(start + match.Index, start + match.Index + match.Length, 0, bit);
+            tb.Render(start, end);
         }
 
         private void Change(int from, int to, int clear, int set)
         {
             for (int i = from; i < to; i++) tb.styleMasks[i] = (tb.styleMasks[i] & ~clear) | set;
-            tb.Render(from, to);
         }
     }
 }

@@ -27,7 +27,6 @@ namespace Cyreza.EcuSim.UI.Forms
         private readonly BlockingCollection<Script> scripts = new BlockingCollection<Script>();
         private readonly StringBuilder reply = new StringBuilder();
         private readonly AutoResetEvent promptReceived = new AutoResetEvent(false);
-        private Thread worker;
 
         /// <summary>
         /// The device's command words.
@@ -49,8 +48,7 @@ namespace Cyreza.EcuSim.UI.Forms
 
         public void startThread()
         {
-            worker = new Thread(RunScripts) { IsBackground = true, Name = "ECUsimCommander" };
-            worker.Start();
+            new Thread(RunScripts) { IsBackground = true, Name = "ECUsimCommander" }.Start();
         }
 
         public void executeScript(Script script)
