@@ -11,7 +11,7 @@ namespace FastColoredTextBoxNS
     public class AutocompleteMenu
     {
         private readonly FastColoredTextBox tb;
-        internal readonly ToolStripDropDown dropDown = new ToolStripDropDown();
+        internal readonly ToolStripDropDown dropDown = new ToolStripDropDownMenu();
 
         public AutocompleteMenu(FastColoredTextBox tb)
         {

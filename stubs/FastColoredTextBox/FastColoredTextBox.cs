@@ -97,16 +97,20 @@ namespace FastColoredTextBoxNS
         }
 
         /// <summary>
-        /// Shows each run of characters in the first added style it carries.
+        /// Shows each run of characters in the first added style it carries. Line endings stay
+        /// unformatted: Mono's RichTextBox puts the caret after a formatted line ending, so what
+        /// is typed at the end of that line would go to the start of the next.
         /// </summary>
         internal void Render(int from, int to)
         {
             int selectionStart = SelectionStart, selectionLength = SelectionLength;
+            string text = Text;
             formatting = true;
             for (int runStart = from; runStart < to;)
             {
+                if (text[runStart] == '\n') { runStart++; continue; }
                 int mask = styleMasks[runStart], runEnd = runStart + 1;
-                while (runEnd < to && styleMasks[runEnd] == mask) runEnd++;
+                while (runEnd < to && styleMasks[runEnd] == mask && text[runEnd] != '\n') runEnd++;
                 TextStyle style = null;
                 for (int i = 0; i < styles.Count && style == null; i++)
                     if ((mask & (1 << i)) != 0) style = styles[i] as TextStyle;
