@@ -175,14 +175,18 @@ namespace Tests
             ToolStripComboBox ports = F<ToolStripComboBox>("toolStripComboBoxSerialPorts");
             Func<string> state = () => Gui.Run(() => F<ToolStripItem>("toolStripStatusConnectionStatus").Text + " " + F<ToolStripItem>("eCUsimToolStripMenuItem").Enabled);
 
-            Click("toolStripButton1");
-            Assert.Equal("Device List Refreshed.", Gui.Run(() => F<ToolStripItem>("toolStripMisc").Text));
-            Assert.Equal("ECUSim 2000 (" + Device.Port + ")", Gui.Run(() => ports.SelectedItem.ToString()));
-
             Click("toolStripButtonClosePort");
             Assert.Equal("Not Connected False", state());
             Click("toolStripButtonOpenPort");
             Gui.WaitUntil(() => state() == "Connected True");
+            // The reopened port hands each reply over once.
+            Gui.Run(() => { F<TextBox>("textBoxConsoleInput").Text = "SI"; F<Button>("btnSend").PerformClick(); });
+            Gui.WaitUntil(() => Text("richTextBoxConsole").EndsWith(DeviceInformation + "\r\n>"));
+            Assert.Equal(2, Count(Text("richTextBoxConsole"), DeviceInformation));
+
+            Click("toolStripButton1");
+            Assert.Equal("Device List Refreshed.", Gui.Run(() => F<ToolStripItem>("toolStripMisc").Text));
+            Assert.Equal("ECUSim 2000 (" + Device.Port + ")", Gui.Run(() => ports.SelectedItem.ToString()));
             CloseWindow();
         }
 

@@ -25,9 +25,12 @@ namespace ValvaTra
         public string PortName { get; }
         public string Description { get; }
 
+        /// <summary>
+        /// A listener registered again, as when a closed port is reopened, still gets each reply once.
+        /// </summary>
         public void registerListener(SerialPortListener listener)
         {
-            lock (listeners) listeners.Add(listener);
+            lock (listeners) if (!listeners.Contains(listener)) listeners.Add(listener);
         }
 
         /// <summary>
