@@ -144,6 +144,21 @@ namespace FastColoredTextBoxNS
             Render(IndexOf(changed.Start), IndexOf(changed.End));
         }
 
+        /// <summary>
+        /// Enter puts a line ending in place of the selection as pasted text does. Mono's own Enter
+        /// gives the line's last character the formatting of the one before it, and can leave empty
+        /// style runs after the new line ending, where a click at the line's end puts the caret.
+        /// The whole control is repainted: Mono repaints the changed lines, not those moved down.
+        /// </summary>
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (e.KeyChar != '\r' || e.Handled) return;
+            SelectedText = "\n";
+            Invalidate();
+            e.Handled = true;
+        }
+
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
