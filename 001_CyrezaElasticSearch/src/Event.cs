@@ -68,11 +68,11 @@ namespace Cyreza.ElasticSearch
 
             try
             {
-                // With no query given, the searcher reads Win32_OperatingSystem objects, which
-                // supply Caption, OSArchitecture and CSDVersion.
-                ManagementObjectSearcher moSearch = new ManagementObjectSearcher();
-
-                foreach (ManagementObject moReturn in moSearch.Get())
+                // The searcher reads Win32_OperatingSystem objects, which supply Caption,
+                // OSArchitecture and CSDVersion.
+                using (ManagementObjectSearcher moSearch = new ManagementObjectSearcher("SELECT * FROM Win32_OperatingSystem"))
+                using (ManagementObjectCollection moReturns = moSearch.Get())
+                foreach (ManagementObject moReturn in moReturns)
                 {
                     if (moReturn["Caption"] != null)
                     {
@@ -97,8 +97,7 @@ namespace Cyreza.ElasticSearch
             try
             {
                 // Only processor 0 is read, so the value names one CPU model.
-                Microsoft.Win32.RegistryKey processor_name = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Hardware\Description\System\CentralProcessor\0", Microsoft.Win32.RegistryKeyPermissionCheck.ReadSubTree);
-
+                using (Microsoft.Win32.RegistryKey processor_name = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Hardware\Description\System\CentralProcessor\0", Microsoft.Win32.RegistryKeyPermissionCheck.ReadSubTree))
                 if (processor_name != null && processor_name.GetValue("ProcessorNameString") != null)
                 {
                     this.Processor = processor_name.GetValue("ProcessorNameString").ToString();
