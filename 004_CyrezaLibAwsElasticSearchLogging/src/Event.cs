@@ -203,11 +203,11 @@ namespace Cyreza.Lib.Aws.ElasticSearch.Logging
 
             try
             {
-                // A searcher with no query runs its default WMI query; the code reads Caption,
+                // The searcher reads the Win32_OperatingSystem object; the code reads Caption,
                 // OSArchitecture and CSDVersion from every object returned.
-                ManagementObjectSearcher searcher = new ManagementObjectSearcher();
-
-                foreach (ManagementObject info in searcher.Get())
+                using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_OperatingSystem"))
+                using (ManagementObjectCollection results = searcher.Get())
+                foreach (ManagementObject info in results)
                 {
                     // Each property is null-checked because WMI returns null for values not
                     // present on this system.
@@ -236,10 +236,9 @@ namespace Cyreza.Lib.Aws.ElasticSearch.Logging
             {
                 // Only the first processor's key is read, so the name of one core stands for the
                 // whole machine.
-                RegistryKey rk = Registry.LocalMachine.OpenSubKey("Hardware\\Description\\System\\CentralProcessor\\0", Microsoft.Win32.RegistryKeyPermissionCheck.ReadSubTree);
-
                 // OpenSubKey returns null when the key is missing, and a missing value also leaves
                 // Processor null.
+                using (RegistryKey rk = Registry.LocalMachine.OpenSubKey("Hardware\\Description\\System\\CentralProcessor\\0", Microsoft.Win32.RegistryKeyPermissionCheck.ReadSubTree))
                 if (rk != null && rk.GetValue("ProcessorNameString") != null)
                 {
                     Processor = rk.GetValue("ProcessorNameString").ToString();

@@ -27,16 +27,16 @@ namespace Cyreza.Lib.Aws.ElasticSearch.Logging
 			// only want to create instance once (singleton)
 			if (_instance == null)
 			{
-				// The first settings passed win; later calls reuse that instance and ignore their
-				// settings.
+				// The first settings passed win; later calls ignore their settings and wire up no
+				// second handler.
 				_instance = new ExceptionHandler(settings);
+
+				// wire up exception handler
+				AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(_instance.HandleException);
+
+				// wire up thread handler
+				System.Windows.Forms.Application.ThreadException += new ThreadExceptionEventHandler(_instance.HandleThreadException);
 			}
-
-			// wire up exception handler
-			AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(_instance.HandleException);
-
-			// wire up thread handler
-			System.Windows.Forms.Application.ThreadException += new ThreadExceptionEventHandler(_instance.HandleThreadException);
 		}
 
 		/// <summary>
