@@ -26,6 +26,7 @@ namespace Tests
 
             Assert.Equal(new[] { "SOMT", "7E8 02", "x" }, "SOMT  \"7E8 02\" x".SplitWithQuotes(" "));
             Assert.Equal(new[] { "say", "a \"b\" c", "\"hi\"" }, "say \"a \\\"b\\\" c\" \\\"hi\\\"".SplitWithQuotes(" "));
+            Assert.Equal(new[] { "SOMT", " 7E8 " }, "SOMT \" 7E8 \"".SplitWithQuotes(" "));
             Assert.Throws<InvalidOperationException>(() => "a \"b c".SplitWithQuotes(new[] { " " }));
         }
 
@@ -72,6 +73,7 @@ namespace Tests
         public void GetRelativePathFromToNeedsACommonBase()
         {
             Assert.Equal(@"..\c\d.txt", DirectoryTools.GetRelativePathFromTo(@"C:\a\b", @"C:\a\c\d.txt"));
+            Assert.Equal(@"..\..\", DirectoryTools.GetRelativePathFromTo(@"C:\a\b\c", @"C:\a"));
             Assert.Throws<ArgumentException>(() => DirectoryTools.GetRelativePathFromTo(@"C:\a", @"D:\a"));
         }
 

@@ -81,7 +81,8 @@ namespace Cyreza.Lib.CsMissingMethods.File
                 relativePath.Append(toDirectories[x] + "\\");
             }
 
-            relativePath.Append(toDirectories[toDirectories.Length - 1]);
+            // A target that is the source or one of its ancestors has no segment of its own left.
+            if (lastCommonRoot < toDirectories.Length - 1) relativePath.Append(toDirectories[toDirectories.Length - 1]);
 
             return relativePath.ToString();
         }

@@ -49,12 +49,13 @@ namespace Cyreza.Lib.CsMissingMethods.Net
                 }
                 catch (Exception) { }
 
-                // A failed client is not closed before the next attempt.
                 if (client.Connected)
                 {
                     client.Close();
                     return true;
                 }
+                // A failed client is closed before the next attempt.
+                client.Close();
             }
 
             return false;

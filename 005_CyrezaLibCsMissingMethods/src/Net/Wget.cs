@@ -33,8 +33,11 @@ namespace Cyreza.Lib.CsMissingMethods.Net
                     "Basic " + Convert.ToBase64String(Encoding.ASCII.GetBytes(Username + ":" + Password));
             }
 
-            // The WebClient is not disposed after the download.
-            response.Body = wget.DownloadString(url);
+            // The WebClient is disposed after the download, also when it throws.
+            using (wget)
+            {
+                response.Body = wget.DownloadString(url);
+            }
 
             return response;
         }

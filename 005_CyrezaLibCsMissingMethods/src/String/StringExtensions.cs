@@ -38,8 +38,8 @@ namespace Cyreza.Lib.CsMissingMethods.String
             {
                 if (state == "regular")
                 {
-                    // full quote
-                    if (piece.StartsWith(quoteCharacter) && piece.EndsWith(quoteCharacter) && !piece.EndsWith(escapeCharacter + quoteCharacter))
+                    // full quote; a lone quote only opens one
+                    if (piece.Length > 1 && piece.StartsWith(quoteCharacter) && piece.EndsWith(quoteCharacter) && !piece.EndsWith(escapeCharacter + quoteCharacter))
                     {
                         // Strips one leading and one trailing quote, then unescapes inner escaped
                         // quotes.
