@@ -105,6 +105,16 @@ namespace Tests
             OpenWindow();
 
             SetScript("SR");
+            // Yes, then Cancel in Save As, keeps the text and the window.
+            foreach (Action ask in new Action[] { F<ToolStripItem>("newToolStripMenuItem").PerformClick, window.Close })
+            {
+                bool done = false;
+                Gui.Begin(() => { ask(); done = true; });
+                Gui.Answer("Yes");
+                Gui.ChooseFile("", "Cancel");
+                Gui.WaitUntil(() => done);
+                Assert.Equal("SR False", Gui.Run(() => Editor.Text + " " + window.IsDisposed));
+            }
             Begin("saveAsToolStripMenuItem");
             Gui.ChooseFile(file, "Save");
             Gui.WaitUntil(() => File.Exists(file) && window.Text == "ECUsim Commander [" + file + "]");
@@ -357,6 +367,8 @@ namespace Tests
         {
             string file = Path.Combine(Path.GetTempPath(), "cmd-" + Guid.NewGuid() + ".txt");
             File.WriteAllText(file, "SI");
+            // A read-only file opens too.
+            Process.Start("chattr", "+i " + file).WaitForExit();
             string exe = Path.Combine(Path.GetDirectoryName(typeof(MainWindow).Assembly.Location), "CyrezaEcuSim.exe");
             Process program = Repo.Start("mono", exe + " " + file + " --button-ui");
             try
@@ -371,6 +383,7 @@ namespace Tests
             finally
             {
                 program.Kill();
+                Process.Start("chattr", "-i " + file).WaitForExit();
             }
         }
 

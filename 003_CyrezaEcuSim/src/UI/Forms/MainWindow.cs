@@ -55,7 +55,7 @@ namespace Cyreza.EcuSim.UI.Forms
         {
             get
             {
-                if (_lastPath == null)
+                if (string.IsNullOrEmpty(_lastPath))
                 {
                     _lastPath = Properties.Settings.Default.LastPath;
 
@@ -216,6 +216,8 @@ namespace Cyreza.EcuSim.UI.Forms
                 if (result == DialogResult.Yes)
                 {
                     toolStripButtonSaveProfile_Click(this, EventArgs.Empty);
+                    // Save As was cancelled: keep the unsaved text.
+                    if (scriptNeedsSaving()) return;
                 }
                 else if (result == DialogResult.Cancel)
                 {
@@ -226,6 +228,7 @@ namespace Cyreza.EcuSim.UI.Forms
             var stream = assembly.GetManifestResourceStream(resourceName);
             var file = new StreamReader(stream);
             var content = file.ReadToEnd();
+            file.Close();
             clearFastColoredTextBox();
             scriptFastColoredTextBox.Text = content;
             Filename = "";
@@ -339,6 +342,8 @@ namespace Cyreza.EcuSim.UI.Forms
                 if (result == DialogResult.Yes)
                 {
                     toolStripButtonSaveProfile_Click(sender, e);
+                    // Save As was cancelled: keep the unsaved text.
+                    if (scriptNeedsSaving()) return;
                 }
                 else if (result == DialogResult.Cancel)
                 {
@@ -576,6 +581,8 @@ namespace Cyreza.EcuSim.UI.Forms
                 if (result == DialogResult.Yes)
                 {
                     saveToolStripMenuItem_Click(sender, e);
+                    // Save As was cancelled: stay open with the unsaved text.
+                    e.Cancel = scriptNeedsSaving();
                 }
                 else if (result == DialogResult.Cancel)
                 {
@@ -711,7 +718,10 @@ namespace Cyreza.EcuSim.UI.Forms
                 {
                     if(bookmark.LineIndex == iLine)
                     {
-                        range.SetStyle(errorStyle);
+                        // Only the bookmarked line turns red, not the whole changed range.
+                        Range errorLine = scriptFastColoredTextBox.GetRange(new Place(0, iLine), new Place(0, iLine));
+                        errorLine.Expand();
+                        errorLine.SetStyle(errorStyle);
                     }
                 }
             }
@@ -765,10 +775,13 @@ namespace Cyreza.EcuSim.UI.Forms
             toolStripButtonSaveAs.Enabled = true;
             int readLength = 0;
             byte[] data = new byte[65536];
+            // One decoder for the whole file keeps a character split across two reads whole.
+            Decoder decoder = Encoding.UTF8.GetDecoder();
+            char[] chars = new char[Encoding.UTF8.GetMaxCharCount(65536)];
             do
             {
                 readLength = file.Read(data, 0, 65536);
-                scriptFastColoredTextBox.AppendText(Encoding.UTF8.GetString(data, 0, readLength));
+                scriptFastColoredTextBox.AppendText(new string(chars, 0, decoder.GetChars(data, 0, readLength, chars, 0, readLength == 0)));
             } while (readLength > 0);
 
             updateMD5();
@@ -1226,7 +1239,7 @@ namespace Cyreza.EcuSim.UI.Forms
             }
             if (options.filename != "" && File.Exists(options.filename))
             {
-                Stream file = File.Open(options.filename, FileMode.Open);
+                Stream file = File.Open(options.filename, FileMode.Open, FileAccess.Read);
                 LoadFile(options.filename, file);
                 file.Close();
             }
