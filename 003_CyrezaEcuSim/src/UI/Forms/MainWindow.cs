@@ -48,8 +48,8 @@ namespace Cyreza.EcuSim.UI.Forms
 
         private ECUsimCommander ecuSimCommander = new ECUsimCommander();
         /// <summary>
-        /// The setting is read on first use. An empty setting means the Documents folder. The
-        /// setter saves settings immediately.
+        /// The setting is read on first use, and again while empty, which means the Documents
+        /// folder. The setter saves settings immediately.
         /// </summary>
         private string LastPath
         {
