@@ -191,7 +191,7 @@ namespace Tests
             Gui.WaitUntil(() => state() == "Connected True");
             // The reopened port hands each reply over once.
             Gui.Run(() => { F<TextBox>("textBoxConsoleInput").Text = "SI"; F<Button>("btnSend").PerformClick(); });
-            Gui.WaitUntil(() => Text("richTextBoxConsole").EndsWith(DeviceInformation + "\r\n>"));
+            Gui.WaitUntil(() => Count(Text("richTextBoxConsole"), DeviceInformation) >= 2 && Text("richTextBoxConsole").EndsWith(DeviceInformation + "\r\n>"));
             Assert.Equal(2, Count(Text("richTextBoxConsole"), DeviceInformation));
 
             Click("toolStripButton1");

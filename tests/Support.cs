@@ -27,10 +27,22 @@ namespace Tests
             ManualResetEvent ready = new ManualResetEvent(false);
             Thread thread = new Thread(() =>
             {
-                control = new Control();
-                control.CreateControl();
-                IntPtr handle = control.Handle;
-                ready.Set();
+                // libgdiplus opens the display and closes it again to read its DPI. Xvfb at times
+                // resets a connection made just after another one closed, so the forms' own
+                // connection waits a moment.
+                using (new System.Drawing.Bitmap(1, 1)) { }
+                Thread.Sleep(500);
+                // Should the display still fail, the tests fail instead of waiting for ever.
+                try
+                {
+                    control = new Control();
+                    control.CreateControl();
+                    IntPtr handle = control.Handle;
+                }
+                finally
+                {
+                    ready.Set();
+                }
                 // Application.Exit, as the crash reporter calls it, ends a loop: start another.
                 while (true) Application.Run();
             }) { IsBackground = true };
