@@ -6,6 +6,8 @@
  * description of itself for SI, and "?" for any other line. It ends when it is killed.
  * Usage: ecusim-device [serial]
  */
+#include <errno.h>
+#include <fcntl.h>
 #include <pty.h>
 #include <signal.h>
 #include <stdio.h>
@@ -60,8 +62,25 @@ int main(int argc, char **argv)
     printf("%s\n", link_path);
     fflush(stdout);
 
-    /* The slave stays open here too, so the pty lives while the program opens and closes it. */
-    for (char c; read(master, &c, 1) == 1;) {
+    /* The pty lives while the master is open. As on a real port, what the device sends while no
+     * program has the port open is lost: once the last one closes it (reads give EIO), the replies
+     * it left unread are dropped, so the next program does not read them. */
+    close(slave);
+    for (int dropped = 1;;) {
+        char c;
+        ssize_t n = read(master, &c, 1);
+        if (n < 0 && errno == EIO) {
+            if (!dropped) {
+                slave = open(name, O_RDWR | O_NOCTTY);
+                tcflush(slave, TCIFLUSH);
+                close(slave);
+                dropped = 1;
+            }
+            usleep(20000);
+            continue;
+        }
+        if (n != 1) break;
+        dropped = 0;
         if (c == '\r') {
             line[length] = '\0';
             answer(master, line, serial);
