@@ -394,9 +394,9 @@ namespace Tests
             CommandLineOptions beta = CommandLineOptions.parse(new[] { "--beta", "a.txt" });
             CommandLineOptions buttons = CommandLineOptions.parse(new[] { "--button-ui" });
 
-            Assert.Equal("|False|False", none.filename + "|" + none.enableBetaFeatures + "|" + none.enabmeButtonUI);
-            Assert.Equal("a.txt|True|False", beta.filename + "|" + beta.enableBetaFeatures + "|" + beta.enabmeButtonUI);
-            Assert.Equal("|True|True", buttons.filename + "|" + buttons.enableBetaFeatures + "|" + buttons.enabmeButtonUI);
+            Assert.Equal("|False|False", none.filename + "|" + none.enableBetaFeatures + "|" + none.enableButtonUI);
+            Assert.Equal("a.txt|True|False", beta.filename + "|" + beta.enableBetaFeatures + "|" + beta.enableButtonUI);
+            Assert.Equal("|True|True", buttons.filename + "|" + buttons.enableBetaFeatures + "|" + buttons.enableButtonUI);
         }
 
         [Fact]

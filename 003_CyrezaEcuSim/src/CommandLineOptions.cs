@@ -11,7 +11,7 @@ namespace Cyreza.EcuSim
     {
         public bool enableBetaFeatures;
         public string filename = "";
-        public bool enabmeButtonUI;
+        public bool enableButtonUI;
 
         public static CommandLineOptions getOptions()
         {
@@ -30,7 +30,7 @@ namespace Cyreza.EcuSim
                 else if (arg == "--button-ui")
                 {
                     // The button UI is a beta feature.
-                    options.enabmeButtonUI = true;
+                    options.enableButtonUI = true;
                     options.enableBetaFeatures = true;
                 }
                 else if (!arg.StartsWith("--"))

@@ -976,11 +976,11 @@ namespace Cyreza.EcuSim.UI.Forms
             // Then, redo the highlighting for that line
             Place start = new Place(0, lineIndex);
             Place end = new Place(0, lineIndex);
-            Range newMOfOldChangedRange = scriptFastColoredTextBox.GetRange(start, end);
-            newMOfOldChangedRange.Expand(); // expand to the whole line
+            Range errorLine = scriptFastColoredTextBox.GetRange(start, end);
+            errorLine.Expand(); // expand to the whole line
             // Re-runs highlighting on just that expanded line so the red style appears at once
             // instead of on the next edit.
-            fastColoredTextBox1_TextChanged(new object(), new TextChangedEventArgs(newMOfOldChangedRange));
+            fastColoredTextBox1_TextChanged(new object(), new TextChangedEventArgs(errorLine));
         }
 
         private void fctb_ToolTipNeeded(object sender, ToolTipNeededEventArgs e)
@@ -1243,7 +1243,7 @@ namespace Cyreza.EcuSim.UI.Forms
                 LoadFile(options.filename, file);
                 file.Close();
             }
-            if (options.enabmeButtonUI)
+            if (options.enableButtonUI)
             {
                 LaunchButtonUI();
             }
