@@ -97,10 +97,10 @@ namespace Cyreza.ElasticSearch
             try
             {
                 // Only processor 0 is read, so the value names one CPU model.
-                using (Microsoft.Win32.RegistryKey processor_name = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Hardware\Description\System\CentralProcessor\0", Microsoft.Win32.RegistryKeyPermissionCheck.ReadSubTree))
-                if (processor_name != null && processor_name.GetValue("ProcessorNameString") != null)
+                using (Microsoft.Win32.RegistryKey processorKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Hardware\Description\System\CentralProcessor\0", Microsoft.Win32.RegistryKeyPermissionCheck.ReadSubTree))
+                if (processorKey != null && processorKey.GetValue("ProcessorNameString") != null)
                 {
-                    this.Processor = processor_name.GetValue("ProcessorNameString").ToString();
+                    this.Processor = processorKey.GetValue("ProcessorNameString").ToString();
                 }
             }
             catch { }

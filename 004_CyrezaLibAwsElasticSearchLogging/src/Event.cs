@@ -238,10 +238,10 @@ namespace Cyreza.Lib.Aws.ElasticSearch.Logging
                 // whole machine.
                 // OpenSubKey returns null when the key is missing, and a missing value also leaves
                 // Processor null.
-                using (RegistryKey rk = Registry.LocalMachine.OpenSubKey("Hardware\\Description\\System\\CentralProcessor\\0", Microsoft.Win32.RegistryKeyPermissionCheck.ReadSubTree))
-                if (rk != null && rk.GetValue("ProcessorNameString") != null)
+                using (RegistryKey processorKey = Registry.LocalMachine.OpenSubKey("Hardware\\Description\\System\\CentralProcessor\\0", Microsoft.Win32.RegistryKeyPermissionCheck.ReadSubTree))
+                if (processorKey != null && processorKey.GetValue("ProcessorNameString") != null)
                 {
-                    Processor = rk.GetValue("ProcessorNameString").ToString();
+                    Processor = processorKey.GetValue("ProcessorNameString").ToString();
                 }
             }
             catch
