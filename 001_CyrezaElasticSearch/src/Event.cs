@@ -49,7 +49,7 @@ namespace Cyreza.ElasticSearch
         public void LoadExtraInformation()
         {
             // Fixed pattern keeps dates sortable as text, e.g. "2024/03/05 14:07:09".
-            this.date = DateTime.UtcNow.ToUniversalTime().ToString("yyyy/MM/dd HH:mm:ss");
+            this.date = DateTime.UtcNow.ToString("yyyy/MM/dd HH:mm:ss");
 
             // Each probe has its own try so one failure leaves its field null and the rest still
             // load; GetEntryAssembly can be null when called from unmanaged code.
@@ -109,7 +109,7 @@ namespace Cyreza.ElasticSearch
             catch { }
             try { this.ProcessID = Process.GetCurrentProcess().Id.ToString(); }
             catch { }
-            try { this.ProcessName = Process.GetCurrentProcess().ProcessName.ToString(); }
+            try { this.ProcessName = Process.GetCurrentProcess().ProcessName; }
             catch { }
 
             try { this.CommandLine = Environment.CommandLine; }

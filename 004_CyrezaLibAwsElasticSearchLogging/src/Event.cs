@@ -138,9 +138,8 @@ namespace Cyreza.Lib.Aws.ElasticSearch.Logging
         /// </summary>
         public void LoadExtraInformation()
         {
-            // The value is already UTC, so ToUniversalTime changes nothing; the format has no
-            // offset or fractional seconds, so readers must assume UTC.
-            date = DateTime.UtcNow.ToUniversalTime().ToString("yyyy/MM/dd HH:mm:ss");
+            // The format has no offset or fractional seconds, so readers must assume UTC.
+            date = DateTime.UtcNow.ToString("yyyy/MM/dd HH:mm:ss");
 
             // Each field is read in its own try block so one failing source leaves that field null
             // without stopping the rest.
