@@ -69,7 +69,7 @@ namespace Cyreza.Lib.CsMissingMethods.String
                     if (piece.EndsWith(quoteCharacter) && !piece.EndsWith(escapeCharacter + quoteCharacter))
                     {
                         current += " " + piece.Substring(0, piece.Length - 1);
-                        results.Add((current).Replace(escapeCharacter + quoteCharacter, quoteCharacter));
+                        results.Add(current.Replace(escapeCharacter + quoteCharacter, quoteCharacter));
                         current = "";
                         state = "regular";
                     }

@@ -961,7 +961,7 @@ namespace Cyreza.EcuSim.UI.Forms
 
         public void ErrorTS(string command, string message, int lineNumber)
         {
-            int lineIndex = (lineNumber - 1);
+            int lineIndex = lineNumber - 1;
 
             if(this.InvokeRequired)
             {
@@ -1054,7 +1054,7 @@ namespace Cyreza.EcuSim.UI.Forms
             // window: at (100,100) with size 1258x820, a 400x300 About box goes to (529,360).
             if (about == null || about.IsDisposed) { about = new AboutEcuSimCommander(); }
             about.StartPosition = FormStartPosition.Manual;
-            about.Location = new System.Drawing.Point((this.Location.X) + (this.Width - about.Width) / 2, (this.Location.Y) + (this.Height - about.Height) / 2);
+            about.Location = new System.Drawing.Point(this.Location.X + (this.Width - about.Width) / 2, this.Location.Y + (this.Height - about.Height) / 2);
             about.Show(this);
             about.Focus();
         }
