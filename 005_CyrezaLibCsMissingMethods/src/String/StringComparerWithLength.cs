@@ -19,9 +19,9 @@ namespace Cyreza.Lib.CsMissingMethods.String
             if (null == s2)
                 return 1;
 
-            int count = s1.Length.CompareTo(s2.Length);
-            if (0 != count)
-                return count;
+            int lengthComparison = s1.Length.CompareTo(s2.Length);
+            if (0 != lengthComparison)
+                return lengthComparison;
 
             return s1.CompareTo(s2);
         }
