@@ -777,10 +777,10 @@ namespace Cyreza.EcuSim.UI.Forms
             byte[] data = new byte[65536];
             // One decoder for the whole file keeps a character split across two reads whole.
             Decoder decoder = Encoding.UTF8.GetDecoder();
-            char[] chars = new char[Encoding.UTF8.GetMaxCharCount(65536)];
+            char[] chars = new char[Encoding.UTF8.GetMaxCharCount(data.Length)];
             do
             {
-                readLength = file.Read(data, 0, 65536);
+                readLength = file.Read(data, 0, data.Length);
                 scriptFastColoredTextBox.AppendText(new string(chars, 0, decoder.GetChars(data, 0, readLength, chars, 0, readLength == 0)));
             } while (readLength > 0);
 
