@@ -16,7 +16,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The program's jobs, on a MainWindow as Program runs it, against the device stand-in.
+    /// What the program does, on a MainWindow as Program runs it, against the device stand-in.
     /// </summary>
     public class EcuSimTests : IDisposable
     {
@@ -414,7 +414,7 @@ namespace Tests
     }
 
     /// <summary>
-    /// The rules the jobs rest on: running scripts, and the buttons of the button UI.
+    /// The rules the window rests on: running scripts, and the buttons of the button UI.
     /// </summary>
     public class ScriptTests : ScriptStatusListener, ValvaTra.SerialPortListener
     {
