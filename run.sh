@@ -5,8 +5,8 @@
 set -e
 cd "$(dirname "$0")"
 ./setup.sh
-dotnet build 003_CyrezaEcuSim -nologo -v q
+dotnet build CyrezaEcuSim -nologo -v q
 stubs/ecusim-device/start.sh &
 trap "kill $!" EXIT
 sleep 1
-MONO_WINFORMS_XIM_STYLE=disabled LD_PRELOAD="$PWD/stubs/ecusim-device/bin/ptyshim.so" mono 003_CyrezaEcuSim/bin/Debug/net48/CyrezaEcuSim.exe "$@"
+MONO_WINFORMS_XIM_STYLE=disabled LD_PRELOAD="$PWD/stubs/ecusim-device/bin/ptyshim.so" mono CyrezaEcuSim/bin/Debug/net48/CyrezaEcuSim.exe "$@"
