@@ -305,7 +305,7 @@ namespace Cyreza.EcuSim.UI.Forms
         /// </summary>
         private void toolStripComboBoxSerialPorts_itemSelected(object sender, EventArgs e)
         {
-            if (toolStripComboBoxSerialPorts.SelectedItem.GetType() != "".GetType())
+            if (toolStripComboBoxSerialPorts.SelectedItem.GetType() != typeof(string))
             {
                 if (ecuSimCommander.currentSerialPort == null || !ecuSimCommander.currentSerialPort.Equals(toolStripComboBoxSerialPorts.SelectedItem))
                 {
